@@ -1,0 +1,18 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Obrotro.Dmc.Vda.Command
+{
+    /// <summary>
+    /// Request for EndApplication, naming an application within a session.
+    /// </summary>
+    [DataContract]
+    public class EndApplicationPayload
+    {
+        [DataMember]
+        public UInt64 ApplicationId { get; set; }
+
+        [DataMember]
+        public String SessionId { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+using System.Runtime.Serialization;
+
+namespace Obrotro.Dmc.Vda.Command
+{
+    /// <summary>
+    /// Serialized by member name; keep names stable across agent and console.
+    /// </summary>
+    [DataContract]
+    public enum GpuVirtualizationMode
+    {
+        [DataMember]
+        None,
+
+        [DataMember]
+        PassThrough,
+
+        [DataMember]
+        vGpu,
+
+        [DataMember]
+        HostvGpu,
+
+        [DataMember]
+        HostvSga
+    } 
+}
