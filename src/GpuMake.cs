@@ -8,16 +8,16 @@ namespace Obrotro.Dmc.Vda.Command
     [DataContract]
     public enum GpuMake
     {
-        [DataMember]
+        [EnumMember]
         Nvidia,
 
-        [DataMember]
+        [EnumMember]
         Intel,
 
-        [DataMember]
+        [EnumMember]
         Amd, 
 
-        [DataMember]
+        [EnumMember]
         Others
     }
 }
