@@ -178,16 +178,15 @@ namespace Obrotro.Dmc.Vda.Command.Tests
         }
 
         [Fact]
-        public void TypesWithoutDataContractUseTheirMembersOwnNames()
+        public void WireNamesComeFromMembersOrTheirDataMemberNames()
         {
             Assert.Contains("<UserName>alice</UserName>", Encoding.UTF8.GetString(SerializerUtil.SerializePayload(new GPODataPayload { UserName = "alice" })));
 
             var wire = Encoding.UTF8.GetString(SerializerUtil.SerializePayload(new SessionHistoryMetrics("k",
                 new SessionHistoryDetail { OutputBandwidthAvailable = new List<ulong?> { 1 }, OutputBandwidthUsed = new List<ulong?> { 2 } })));
-            Assert.Contains("<OutputBandwidthAvailable", wire);
-            Assert.Contains("<OutputBandwidthUsed", wire);
-            Assert.DoesNotContain("<OA", wire);
-            Assert.DoesNotContain("<OC", wire);
+            Assert.Contains("<OA", wire);
+            Assert.Contains("<OC", wire);
+            Assert.DoesNotContain("<OutputBandwidth", wire);
         }
     }
 }

@@ -15,6 +15,7 @@ namespace Obrotro.Dmc.Vda.Command.Tests
         {
             var engine = new GpuEngine("pid_1234_luid_0x00000000_0x0000D1A2_phys_0_eng_3_engtype_VideoEncode", "40");
             Assert.Equal(("1234", Luid, "VideoEncode", 40ul), (engine.Pid, engine.Luid, engine.EngineType, engine.UtilizationPercentage));
+            Assert.Equal("3D", new GpuEngine("pid_7_luid_0x0_0x1_phys_0_eng_12_engtype_3D", "1").EngineType);
         }
 
         [Fact]

@@ -7,11 +7,9 @@ namespace Obrotro.Dmc.Vda.Command.Interface.Models
     /// </summary>
     public class GpuEngine
     {
-        /// <summary>
-        /// Name is never assigned here and stays null.
-        /// </summary>
         public GpuEngine(string name, string utilizationPercentage)
         {
+            Name = name;
             (Pid, Luid, EngineType) = ParseLuidAndEngineType(name);
             // Unparsable or negative utilization text becomes 0.
             UtilizationPercentage = ulong.TryParse(utilizationPercentage ?? string.Empty, out var percentage)
@@ -32,7 +30,7 @@ namespace Obrotro.Dmc.Vda.Command.Interface.Models
         // Captures four groups in this order: pid, luid, engine id, engine type
         private static readonly Regex Pattern =
             new Regex(
-                "^pid_(\\d+)_luid_(0[xX][0-9a-fA-F]+_0[xX][0-9a-fA-F]+)_([a-zA-z0-9]+_[0-9]_eng_[0-9])_engtype_([0-9A-Za-z\\\\_\\\\ ]+)$");
+                "^pid_(\\d+)_luid_(0[xX][0-9a-fA-F]+_0[xX][0-9a-fA-F]+)_([a-zA-z0-9]+_[0-9]_eng_[0-9]+)_engtype_([0-9A-Za-z\\\\_\\\\ ]+)$");
 
         /// <summary>
         /// Returns pid "0" and empty strings for null or unmatched names, never throwing.

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -70,9 +71,8 @@ namespace Obrotro.Dmc.Vda.Command.Interface.Models
                 _maxUtilizationByEngine.Add(engineType, value);
             }
 
-            // Compares the unclamped sum but stores a value capped at 100, so once at 100 it stops
-            // changing.
-            if (_metrics[luid][engineType].UtilizationPercentage > MaxUsage)
+            // Compares and stores the sum capped at 100, so once at 100 it stops changing.
+            if (Math.Min(_metrics[luid][engineType].UtilizationPercentage, 100) > MaxUsage)
             {
                 var utilization = _metrics[luid][engineType];
                 // For example, sums 60 and 70 on one pair give 130, stored as 100.

@@ -23,9 +23,9 @@ namespace Obrotro.Dmc.Vda.Command.Interface.Models
     }
 
     /// <summary>
-    /// No DataContract attribute, so it serializes all public members by their own names, and OA
-    /// and OC do not apply.
+    /// Session history sample lists; the two bandwidth lists go on the wire as OA and OC.
     /// </summary>
+    [DataContract]
     public class SessionHistoryDetail
     {
         /// <summary>
