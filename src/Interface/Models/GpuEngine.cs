@@ -35,7 +35,7 @@ namespace Obrotro.Dmc.Vda.Command.Interface.Models
         /// <summary>
         /// Returns pid "0" and empty strings for null or unmatched names, never throwing.
         /// </summary>
-        public static (string pid, string luid, string astEngineType) ParseLuidAndEngineType(
+        public static (string pid, string luid, string engineType) ParseLuidAndEngineType(
             string gpuEngineInstanceName)
         {
             if (gpuEngineInstanceName == null)
