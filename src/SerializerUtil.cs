@@ -21,14 +21,14 @@ namespace Obrotro.Dmc.Vda.Command
         public static byte[] SerializePayload<T>(T payload)
         {
             byte[] serializedBytes;
-            using (Stream stream = new MemoryStream())
+            using (var stream = new MemoryStream())
             {
                 var ser = new DataContractSerializer(typeof(T));
                 ser.WriteObject(stream, payload);
 
                 // Copies only the written length; GetBuffer also returns unused capacity.
                 serializedBytes = new byte[stream.Length];
-                Array.Copy(((MemoryStream)stream).GetBuffer(), serializedBytes, serializedBytes.Length);
+                Array.Copy(stream.GetBuffer(), serializedBytes, serializedBytes.Length);
                 return serializedBytes;
             }
         }
@@ -45,8 +45,7 @@ namespace Obrotro.Dmc.Vda.Command
                 // string[] is a known type so members declared as object can carry string arrays.
                 List<Type> knownTypes = new List<Type> { typeof(String[]) };
                 var ser = new DataContractSerializer(typeof(T), knownTypes);
-                T obj = (T)ser.ReadObject(stream);
-                return obj;
+                return (T)ser.ReadObject(stream);
             }
         }
     }
