@@ -1,5 +1,3 @@
-using Obrotro.Dmc.Vda.Command;
-
 namespace Obrotro.Dmc.Vda.Command.Interface.Collectors
 {
     /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 
 namespace Obrotro.Dmc.Vda.Command.Interface.Models
@@ -87,8 +86,7 @@ namespace Obrotro.Dmc.Vda.Command.Interface.Models
         /// </summary>
         public ulong GetMaxUtilizationByEngineType(string engineType)
         {
-            var containsEngineType = _maxUtilizationByEngine.ContainsKey(engineType);
-            if (containsEngineType)
+            if (_maxUtilizationByEngine.ContainsKey(engineType))
             {
                 if (_maxUtilizationByEngine[engineType] <= 100)
                 {
@@ -106,11 +104,9 @@ namespace Obrotro.Dmc.Vda.Command.Interface.Models
         /// </summary>
         public ulong GetUsageByLuidAndEngineType(string luid, string engineType)
         {
-            var containsLuid = _metrics.ContainsKey(luid);
-            if (containsLuid)
+            if (_metrics.ContainsKey(luid))
             {
-                var containsEngineType = _metrics[luid].ContainsKey(engineType);
-                if (containsEngineType)
+                if (_metrics[luid].ContainsKey(engineType))
                 {
                     var utilization = _metrics[luid][engineType].UtilizationPercentage;
                     if (utilization <= 100)
