@@ -1,5 +1,3 @@
-using System;
-
 namespace Obrotro.Dmc.Vda.Command.Interface.Models
 {
     /// <summary>
